@@ -1,0 +1,27 @@
+using UnityEngine;
+
+[System.Serializable]
+[RequireComponent(typeof(CharacterController))]
+public class FPSWalker : MonoBehaviour {
+	public float speed = 3;
+	public float gravity = 20;
+	private Vector3 moveDirection = Vector3.zero;
+	private bool grounded;
+	private bool moveforward;
+
+	void FixedUpdate () {
+		if(grounded){
+			if(Input.GetButtonDown("Fire1")) moveforward = !moveforward;
+			if(moveforward) transform.position += Camera.main.transform.forward      
+    			* speed * Time.deltaTime;		
+		}
+		
+		// Downward speed grows each step; gravity 20 at a 0.02 s step adds 0.4.
+		moveDirection.y -= gravity * Time.deltaTime;		
+		var c= (CharacterController)GetComponent(typeof(CharacterController));
+		var flags=  c.Move(moveDirection  * Time.deltaTime);
+		// Read by the next FixedUpdate, so walking and toggling follow the previous move's ground
+		// contact.
+		grounded=(flags & CollisionFlags.Below) != 0;
+	}
+}
