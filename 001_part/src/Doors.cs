@@ -3,6 +3,13 @@ using UnityEngine;
 [System.Serializable]
 public partial class Doors : MonoBehaviour  
 {
+	public float speed, openDistance;
+	public Transform doorL, doorR;
+	public AudioClip door;
+	private Vector3 initialDoorL, initialDoorR;
+	private bool opening;
+	private float point;
+
 	public Doors () {
 		speed = 1.0f;
 		openDistance = 2.0f;
