@@ -9,7 +9,7 @@ public class FPSWalker : MonoBehaviour {
 	private bool grounded;
 	private bool moveforward;
 
-	void FixedUpdate () {
+	public void FixedUpdate () {
 		if(grounded){
 			if(Input.GetButtonDown("Fire1")) moveforward = !moveforward;
 			if(moveforward) transform.position += Camera.main.transform.forward      
