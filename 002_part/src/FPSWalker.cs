@@ -10,15 +10,16 @@ public class FPSWalker : MonoBehaviour {
 	private bool moveforward;
 
 	public void FixedUpdate () {
+		var c= (CharacterController)GetComponent(typeof(CharacterController));
 		if(grounded){
+			moveDirection.y = 0;
 			if(Input.GetButtonDown("Fire1")) moveforward = !moveforward;
-			if(moveforward) transform.position += Camera.main.transform.forward      
-    			* speed * Time.deltaTime;		
+			if(moveforward) c.Move(Camera.main.transform.forward      
+    			* speed * Time.deltaTime);		
 		}
 		
-		// Downward speed grows each step; gravity 20 at a 0.02 s step adds 0.4.
+		// Downward speed grows each step in the air; gravity 20 at a 0.02 s step adds 0.4.
 		moveDirection.y -= gravity * Time.deltaTime;		
-		var c= (CharacterController)GetComponent(typeof(CharacterController));
 		var flags=  c.Move(moveDirection  * Time.deltaTime);
 		// Read by the next FixedUpdate, so walking and toggling follow the previous move's ground
 		// contact.
