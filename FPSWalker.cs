@@ -10,7 +10,7 @@ public class FPSWalker : MonoBehaviour {
 	private bool moveforward;
 
 	public void FixedUpdate () {
-		var c= (CharacterController)GetComponent(typeof(CharacterController));
+		var c= GetComponent<CharacterController>();
 		if(grounded){
 			moveDirection.y = 0;
 			if(Input.GetButtonDown("Fire1")) moveforward = !moveforward;

@@ -30,8 +30,7 @@ public class GameObject {
 public class Component {
 	public GameObject gameObject;
 	public Transform transform => gameObject.transform;
-	public Component GetComponent (Type type) => gameObject.components.Find(type.IsInstanceOfType);
-	public T GetComponent<T> () where T : Component => (T)GetComponent(typeof(T));
+	public T GetComponent<T> () where T : Component => (T)gameObject.components.Find(c => c is T);
 }
 public class MonoBehaviour : Component { }
 public class Collider : Component { }
